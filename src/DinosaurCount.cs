@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class DinosaurCount : MonoBehaviour
+{
+    public float Timepositive;
+}

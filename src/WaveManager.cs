@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class WaveManager : MonoBehaviour
+{
+    public int killedNpcs;
+}
